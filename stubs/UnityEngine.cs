@@ -54,7 +54,7 @@ public static class Input
     private static KeyCode[] held = [];
     private static KeyCode[] heldBefore = [];
 
-    public static void SetKeys(params KeyCode[] keys) => (heldBefore, held) = (held, keys);
+    public static void SetKeys(KeyCode[] keys) => (heldBefore, held) = (held, keys);
 
     public static bool GetKey(KeyCode key) => held.Contains(key);
 
@@ -108,7 +108,6 @@ public class Component
     public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation, Transform parent)
     {
         GameObject clone = new();
-        clone.transform.position = position;
         clone.transform.parent = parent;
         parent.childCount++;
         return clone;
@@ -131,7 +130,7 @@ public class Transform : Component
 
 public class Camera : Component
 {
-    public float fieldOfView = 60;
+    public float fieldOfView;
 }
 
 public class Rigidbody2D : Component
